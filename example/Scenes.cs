@@ -127,40 +127,18 @@ public static class Scenes
         for (int i = 0; i < LevelsPerMode; i++)
         {
             sniperLevelScript sniper = Add<sniperLevelScript>("SniperLevel" + (i + 1), sniperMode.transform, false);
-            Level level = new Level(sniper.transform, Quaternion.identity, 60f, Add<EnemyAIScript>);
+            Level level = new Level(sniper, Quaternion.identity, 60f, Add<EnemyAIScript>, end);
             sniper.playersniper = level.player.gameObject;
-            sniper.gameSpawners = level.spawn;
-            sniper.EnemySpawnpoint = level.enemySpawns;
-            sniper.gorillaEnemy = new[] { level.enemy.transform };
             sniper.enemycount = 3 + i;
             sniper.LevelCompleteCoins = 500 + 250 * i;
-            sniper.timerText = level.timer;
-            sniper.LevelEnemyCounterText = level.enemiesLeft;
-            sniper.GLMS = end;
-            sniper.OnscreenImage = level.onScreen;
-            sniper.OffScreenImage = level.offScreen;
-            sniper.parentOfIndicators = level.indicators;
-            sniper.cameraPPP = level.camera;
-            sniper.controlCanvas = level.controls;
             manager.SniperLevels[i] = sniper.gameObject;
 
             assaultLevelPlayerScript assault = Add<assaultLevelPlayerScript>("AssaultLevel" + (i + 1), assaultMode.transform, false);
-            level = new Level(assault.transform, Quaternion.Euler(0f, 180f, 0f), 30f, Add<EnemyAiAssaultScript>);
+            level = new Level(assault, Quaternion.Euler(0f, 180f, 0f), 30f, Add<EnemyAiAssaultScript>, end);
             level.enemy.speed = 3f;
             assault.playerassault = level.player.gameObject;
-            assault.gameSpawners = level.spawn;
-            assault.EnemySpawnpoint = level.enemySpawns;
-            assault.gorillaEnemy = new[] { level.enemy.transform };
             assault.enemycount = 4 + i;
             assault.LevelCompleteCoins = 400 + 200 * i;
-            assault.timerText = level.timer;
-            assault.LevelEnemyCounterText = level.enemiesLeft;
-            assault.GLMS = end;
-            assault.OnscreenImage = level.onScreen;
-            assault.OffScreenImage = level.offScreen;
-            assault.parentOfIndicators = level.indicators;
-            assault.cameraPPP = level.camera;
-            assault.controlCanvas = level.controls;
             manager.AssaultLevels[i] = assault.gameObject;
             if (i == 0)
                 AddIntro(assault.gameObject, level);
@@ -170,16 +148,15 @@ public static class Scenes
     // What one level holds, whichever its mode: the player faces the enemies' side at its spawn.
     class Level
     {
-        public Transform player, spawn, indicators, onScreen, offScreen, controls;
+        public Transform player, spawn;
         public Transform[] enemySpawns;
-        public Camera camera;
         public EnemyAIScript enemy;
-        public Text timer, enemiesLeft;
 
-        public Level(Transform level, Quaternion facing, float distance, Func<string, Transform, bool, EnemyAIScript> addEnemy)
+        public Level(MonoBehaviour script, Quaternion facing, float distance, Func<string, Transform, bool, EnemyAIScript> addEnemy, gameLevelManagerScript end)
         {
+            Transform level = script.transform;
             player = Make("Player", level, false).transform;
-            camera = Add<Camera>("PlayerCamera", player);
+            Camera camera = Add<Camera>("PlayerCamera", player);
             camera.transform.localPosition = new Vector3(0f, 1.6f, 0f);
             spawn = Make("PlayerSpawn", level).transform;
             spawn.rotation = facing;
@@ -194,17 +171,26 @@ public static class Scenes
             enemy.gameObject.AddComponent<enemyNaviagtorScript>();
 
             Transform hud = Make("Hud", level).transform;
-            timer = Label("Timer", hud, "");
-            enemiesLeft = Label("EnemiesLeft", hud, "");
-            indicators = Make("Indicators", hud).transform;
-            onScreen = Make("OnScreenMarker", indicators, false).transform;
-            offScreen = Make("OffScreenMarker", indicators, false).transform;
-
-            controls = Make("Controls", level, false).transform;
+            Transform indicators = Make("Indicators", hud).transform;
+            Transform controls = Make("Controls", level, false).transform;
             Transform rig = Add<MobileControlRig>("ControlRig", controls).transform;
             Make("Joystick", rig);
             Make("FireButton", rig);
             Add<InputAxisScrollbar>("ZoomScrollbar", controls).axis = "Zoom";
+
+            // Both level scripts name these fields alike.
+            dynamic fields = script;
+            fields.gameSpawners = spawn;
+            fields.EnemySpawnpoint = enemySpawns;
+            fields.gorillaEnemy = new[] { enemy.transform };
+            fields.timerText = Label("Timer", hud, "");
+            fields.LevelEnemyCounterText = Label("EnemiesLeft", hud, "");
+            fields.GLMS = end;
+            fields.parentOfIndicators = indicators;
+            fields.OnscreenImage = Make("OnScreenMarker", indicators, false).transform;
+            fields.OffScreenImage = Make("OffScreenMarker", indicators, false).transform;
+            fields.cameraPPP = camera;
+            fields.controlCanvas = controls;
         }
     }
 
