@@ -98,6 +98,12 @@ public static class Program
         Button button = shown.GetComponent<Button>();
         if (button != null)
             line += button.interactable ? " [button]" : " [button, locked]";
+        AudioSource source = shown.GetComponent<AudioSource>();
+        if (source != null)
+            line += " volume " + source.volume.ToString(CultureInfo.InvariantCulture);
+        Vector3 at = shown.transform.position;
+        if (at.x != 0f || at.y != 0f || at.z != 0f)
+            line += " at " + at;
         Console.WriteLine(line);
         foreach (Transform child in shown.transform)
             Show(child.gameObject, indent + "  ");
