@@ -45,6 +45,7 @@ public class InGameAdsScript : MonoBehaviour
 			go.transform.localScale = new Vector3(1f, 1f, 1f);
 			counter++;
 			go.gameObject.SetActive(true);
+			Destroy(go, 9f);
 			StartCoroutine(AdsCall());
 		}
 	}

@@ -115,6 +115,7 @@ public class assaultLevelPlayerScript : MonoBehaviour
     public void LevelComplete()
     {
         controlCanvas.gameObject.SetActive(false);
+        StopAllCoroutines();
         GLMS.LevelCompleteActivator((playerassault.transform), LevelCompleteCoins,enemycount);
     }
     public void LevelFail()

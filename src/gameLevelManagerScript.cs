@@ -2,8 +2,8 @@ using UnityEngine;
 using UnityEngine.UI;
 
 /// <summary>
-/// Shows how a level ended. The first result stands: the level timer keeps running after a win,
-/// and a kill can come after a fail.
+/// Shows how a level ended. The first result stands: after a fail the level timer keeps running,
+/// and a kill can still come.
 /// </summary>
 public class gameLevelManagerScript : MonoBehaviour
 {

@@ -132,6 +132,7 @@ public class sniperLevelScript : MonoBehaviour
     public void LevelComplete()
     {
         controlCanvas.gameObject.SetActive(false);
+        StopAllCoroutines();
         GLMS.LevelCompleteActivator(playersniper.transform, LevelCompleteCoins, enemycount);
     }
 

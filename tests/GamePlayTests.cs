@@ -36,6 +36,9 @@ public class GamePlayTests
         Assert.Equal("0", Play.Text("EnemiesLeft"));
         Assert.True(Play.Shown("LevelComplete"));
         Assert.False(Play.Shown("Controls"));
+        string timer = Play.Text("Timer");
+        Engine.Run(50f);
+        Assert.Equal(timer, Play.Text("Timer"));
     }
 
     [Fact]
@@ -87,8 +90,10 @@ public class GamePlayTests
         Play.KillAll(6);
         Assert.True(Play.Shown("LevelComplete"));
         Assert.Equal(2, GameConstants.getAssaultLevel());
+        string timer = Play.Text("Timer");
         Engine.Run(150f);
         Assert.False(Play.Shown("LevelFail"));
+        Assert.Equal(timer, Play.Text("Timer"));
 
         Play.Level(1, 1);
         Play.Get<assaultLevelPlayerScript>("AssaultLevel2").LevelTimer = 0;

@@ -241,9 +241,9 @@ public class MenuTests
         Assert.True(Play.Shown("HouseAd1(Clone)"));
 
         Transform panel = GameObject.Find("InAppAds").transform;
-        int copies = panel.childCount;
         panel.gameObject.SetActive(false);
         Engine.Run(20f);
-        Assert.Equal(copies, panel.childCount);
+        // Only the three ads it copies are left.
+        Assert.Equal(3, panel.childCount);
     }
 }

@@ -324,6 +324,11 @@ namespace UnityEngine
         {
             Engine.Resume(new Engine.Routine { owner = this, steps = routine });
         }
+
+        public void StopAllCoroutines()
+        {
+            Engine.routines.RemoveAll(routine => routine.owner == this);
+        }
     }
 
     public class Transform : Component, IEnumerable
